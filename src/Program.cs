@@ -21,7 +21,7 @@ namespace Oxygen.JavaScriptCombiner
 
             MatchCollection matches = Regex.Matches(starterFile, regexDependenciesPattern);
             foreach (Match match in matches)
-                output.AppendLine(File.ReadAllText(match.Groups[1].Value.Trim()));
+                output.AppendLine(File.ReadAllText(Path.Combine(Path.GetDirectoryName(options.RootFile), match.Groups[1].Value.Trim())));
             
             File.WriteAllText(options.OutputFile, output.ToString());
         }
