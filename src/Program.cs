@@ -16,10 +16,10 @@ namespace Oxygen.JavaScriptCombiner
             
             //Parse command line arguments.
             JavaScriptCombinerOptions options = ParseCommandLineArguments(args);
-            string starterFile = File.ReadAllText(options.RootFile);
-            output.AppendLine(starterFile);
+            string rootFileText = File.ReadAllText(options.RootFile);
+            output.AppendLine(rootFileText);
 
-            MatchCollection matches = Regex.Matches(starterFile, regexDependenciesPattern);
+            MatchCollection matches = Regex.Matches(rootFileText, regexDependenciesPattern);
             foreach (Match match in matches)
                 output.AppendLine(File.ReadAllText(Path.Combine(Path.GetDirectoryName(options.RootFile), match.Groups[1].Value.Trim())));
             
